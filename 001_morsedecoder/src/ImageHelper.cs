@@ -72,9 +72,8 @@ namespace morsedecoder
 
             for (int y = 0; y <= captureHeight - 1; y++)
             {
-                // Row offset starts one row above startPositionY. With startPositionY 0 the first
-                // row indices are negative.
-                int yOffset = (startPositionY - 1 + y) * previewWidth + startPositionX;
+                // Rows start at startPositionY, the top of the capture area.
+                int yOffset = (startPositionY + y) * previewWidth + startPositionX;
                 for (int x = 0; x <= captureWidth - 1; x++)
                 {
                     interestedPixelNumbers[interestedPixelNumbersCount] = (yOffset + x);
