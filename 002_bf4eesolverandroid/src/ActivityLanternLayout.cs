@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using Android.Nfc;
 using Android.OS;
 using Android.Views;
 using Android.Widget;

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("bf4eesolverandroid.Resource", IsApplication = true)]
+
 namespace bf4eesolverandroid
 {
 	/// <summary>
@@ -289,10 +291,10 @@ namespace bf4eesolverandroid
 			public const int textView_background = 2131165195;
 			
 			// aapt resource value: 2131165196
-			public const int decodeStop_background = 2131165196;
+			public const int red = 2131165196;
 			
 			// aapt resource value: 2131165197
-			public const int decodeStart_background = 2131165197;
+			public const int light_green = 2131165197;
 			
 			// aapt resource value: 2131165198
 			public const int textView_foreground = 2131165198;
@@ -362,10 +364,10 @@ namespace bf4eesolverandroid
 			public const int hockeyapp_btn_background = 2130837508;
 			
 			// aapt resource value: 2130837509
-			public const int lit_lantern = 2130837509;
+			public const int LanternButtonSelected = 2130837509;
 			
 			// aapt resource value: 2130837510
-			public const int unlit_lantern = 2130837510;
+			public const int LanternButtonNonSelected = 2130837510;
 			
 			/// <summary>
 			/// Runs the same once-only id update if Drawable is the first nested class used.
@@ -384,9 +386,10 @@ namespace bf4eesolverandroid
 		}
 		
 		/// <summary>
-		/// View ids use type 0x08. Fields are listed in name order, so button10 sits after button1
-		/// even though its value is larger. The numbered buttons run from 2131230780 (button1) to
-		/// 2131230799 (button20) with no gaps. Gravity and alignment names such as center, left and
+		/// View ids use type 0x08. Fields are listed in the name order of their older names, so
+		/// ActivityLanternLayoutButton10 sits after ActivityLanternLayoutButton1 even though its
+		/// value is larger. The numbered buttons run from 2131230780 (ActivityLanternLayoutButton1)
+		/// to 2131230799 (ActivityLanternLayoutButton20) with no gaps. Gravity and alignment names such as center, left and
 		/// fill are also ids here because GridLayout's attribute values are declared as enum or
 		/// flag entries.
 		/// </summary>
@@ -403,124 +406,124 @@ namespace bf4eesolverandroid
 			public const int bottom = 2131230724;
 			
 			// aapt resource value: 2131230780
-			public const int button1 = 2131230780;
+			public const int ActivityLanternLayoutButton1 = 2131230780;
 			
 			// aapt resource value: 2131230789
-			public const int button10 = 2131230789;
+			public const int ActivityLanternLayoutButton10 = 2131230789;
 			
 			// aapt resource value: 2131230790
-			public const int button11 = 2131230790;
+			public const int ActivityLanternLayoutButton11 = 2131230790;
 			
 			// aapt resource value: 2131230791
-			public const int button12 = 2131230791;
+			public const int ActivityLanternLayoutButton12 = 2131230791;
 			
 			// aapt resource value: 2131230792
-			public const int button13 = 2131230792;
+			public const int ActivityLanternLayoutButton13 = 2131230792;
 			
 			// aapt resource value: 2131230793
-			public const int button14 = 2131230793;
+			public const int ActivityLanternLayoutButton14 = 2131230793;
 			
 			// aapt resource value: 2131230794
-			public const int button15 = 2131230794;
+			public const int ActivityLanternLayoutButton15 = 2131230794;
 			
 			// aapt resource value: 2131230795
-			public const int button16 = 2131230795;
+			public const int ActivityLanternLayoutButton16 = 2131230795;
 			
 			// aapt resource value: 2131230796
-			public const int button17 = 2131230796;
+			public const int ActivityLanternLayoutButton17 = 2131230796;
 			
 			// aapt resource value: 2131230797
-			public const int button18 = 2131230797;
+			public const int ActivityLanternLayoutButton18 = 2131230797;
 			
 			// aapt resource value: 2131230798
-			public const int button19 = 2131230798;
+			public const int ActivityLanternLayoutButton19 = 2131230798;
 			
 			// aapt resource value: 2131230781
-			public const int button2 = 2131230781;
+			public const int ActivityLanternLayoutButton2 = 2131230781;
 			
 			// aapt resource value: 2131230799
-			public const int button20 = 2131230799;
+			public const int ActivityLanternLayoutButton20 = 2131230799;
 			
 			// aapt resource value: 2131230782
-			public const int button3 = 2131230782;
+			public const int ActivityLanternLayoutButton3 = 2131230782;
 			
 			// aapt resource value: 2131230783
-			public const int button4 = 2131230783;
+			public const int ActivityLanternLayoutButton4 = 2131230783;
 			
 			// aapt resource value: 2131230784
-			public const int button5 = 2131230784;
+			public const int ActivityLanternLayoutButton5 = 2131230784;
 			
 			// aapt resource value: 2131230785
-			public const int button6 = 2131230785;
+			public const int ActivityLanternLayoutButton6 = 2131230785;
 			
 			// aapt resource value: 2131230786
-			public const int button7 = 2131230786;
+			public const int ActivityLanternLayoutButton7 = 2131230786;
 			
 			// aapt resource value: 2131230787
-			public const int button8 = 2131230787;
+			public const int ActivityLanternLayoutButton8 = 2131230787;
 			
 			// aapt resource value: 2131230788
-			public const int button9 = 2131230788;
+			public const int ActivityLanternLayoutButton9 = 2131230788;
 			
 			// aapt resource value: 2131230746
 			public const int buttonCalibrate = 2131230746;
 			
 			// aapt resource value: 2131230802
-			public const int buttonCancel = 2131230802;
+			public const int ActivityLanternLayoutButtonCancel = 2131230802;
 			
 			// aapt resource value: 2131230833
-			public const int buttonDebug = 2131230833;
+			public const int MainButtonDebug = 2131230833;
 			
 			// aapt resource value: 2131230831
-			public const int buttonDecodeMorse = 2131230831;
+			public const int MainButtonDecode = 2131230831;
 			
 			// aapt resource value: 2131230841
-			public const int buttonDeleteSavedCode = 2131230841;
+			public const int AdapterListViewSavedCodesButtonDelete = 2131230841;
 			
 			// aapt resource value: 2131230815
-			public const int buttonFurnace = 2131230815;
+			public const int MainButtonFurnace = 2131230815;
 			
 			// aapt resource value: 2131230830
-			public const int buttonHelp = 2131230830;
+			public const int MainButtonHelp = 2131230830;
 			
 			// aapt resource value: 2131230807
-			public const int buttonInitial = 2131230807;
+			public const int MainButtonInitialState = 2131230807;
 			
 			// aapt resource value: 2131230801
-			public const int buttonOk = 2131230801;
+			public const int ActivityLanternLayoutButtonOk = 2131230801;
 			
 			// aapt resource value: 2131230818
-			public const int buttonPier = 2131230818;
+			public const int MainButtonPier = 2131230818;
 			
 			// aapt resource value: 2131230829
-			public const int buttonReset = 2131230829;
+			public const int MainButtonReset = 2131230829;
 			
 			// aapt resource value: 2131230824
-			public const int buttonRock = 2131230824;
+			public const int MainButtonRock = 2131230824;
 			
 			// aapt resource value: 2131230747
-			public const int buttonSaveCode = 2131230747;
+			public const int buttonSave = 2131230747;
 			
 			// aapt resource value: 2131230810
-			public const int buttonShrine = 2131230810;
+			public const int MainButtonShrine = 2131230810;
 			
 			// aapt resource value: 2131230828
-			public const int buttonSolve = 2131230828;
+			public const int MainButtonSolve = 2131230828;
 			
 			// aapt resource value: 2131230745
-			public const int buttonStartStopDecoding = 2131230745;
+			public const int buttonDecode = 2131230745;
 			
 			// aapt resource value: 2131230827
-			public const int buttonTemple = 2131230827;
+			public const int MainButtonTemple = 2131230827;
 			
 			// aapt resource value: 2131230813
-			public const int buttonTree = 2131230813;
+			public const int MainButtonTree = 2131230813;
 			
 			// aapt resource value: 2131230832
-			public const int buttonViewSaved = 2131230832;
+			public const int MainButtonSavedCodes = 2131230832;
 			
 			// aapt resource value: 2131230821
-			public const int buttonWater = 2131230821;
+			public const int MainButtonWater = 2131230821;
 			
 			// aapt resource value: 2131230763
 			public const int button_add_response = 2131230763;
@@ -556,31 +559,31 @@ namespace bf4eesolverandroid
 			public const int clip_vertical = 2131230729;
 			
 			// aapt resource value: 2131230814
-			public const int editTextFurnace = 2131230814;
+			public const int MainTextBoxFurnace = 2131230814;
 			
 			// aapt resource value: 2131230806
-			public const int editTextInitialState = 2131230806;
+			public const int MainTextBoxInitialState = 2131230806;
 			
 			// aapt resource value: 2131230817
-			public const int editTextPier = 2131230817;
+			public const int MainTextBoxPier = 2131230817;
 			
 			// aapt resource value: 2131230836
-			public const int editTextPlayerName = 2131230836;
+			public const int editTextSaveCameraPlayerName = 2131230836;
 			
 			// aapt resource value: 2131230823
-			public const int editTextRock = 2131230823;
+			public const int MainTextBoxRock = 2131230823;
 			
 			// aapt resource value: 2131230809
-			public const int editTextShrine = 2131230809;
+			public const int MainTextBoxShrine = 2131230809;
 			
 			// aapt resource value: 2131230826
-			public const int editTextTemple = 2131230826;
+			public const int MainTextBoxTemple = 2131230826;
 			
 			// aapt resource value: 2131230812
-			public const int editTextTree = 2131230812;
+			public const int MainTextBoxTree = 2131230812;
 			
 			// aapt resource value: 2131230820
-			public const int editTextWater = 2131230820;
+			public const int MainTextBoxWater = 2131230820;
 			
 			// aapt resource value: 2131230730
 			public const int end = 2131230730;
@@ -652,7 +655,7 @@ namespace bf4eesolverandroid
 			public const int left = 2131230734;
 			
 			// aapt resource value: 2131230842
-			public const int listViewSavedCodes = 2131230842;
+			public const int ActivitySavedCodesListView = 2131230842;
 			
 			// aapt resource value: 2131230777
 			public const int list_attachments = 2131230777;
@@ -667,13 +670,13 @@ namespace bf4eesolverandroid
 			public const int scrollViewDebug = 2131230748;
 			
 			// aapt resource value: 2131230803
-			public const int scrollViewMainLayout = 2131230803;
+			public const int MainScrollView = 2131230803;
 			
 			// aapt resource value: 2131230736
 			public const int start = 2131230736;
 			
 			// aapt resource value: 2131230740
-			public const int surfaceViewDetection = 2131230740;
+			public const int detectionView = 2131230740;
 			
 			// aapt resource value: 2131230744
 			public const int tableLayoutCameraMain = 2131230744;
@@ -682,16 +685,16 @@ namespace bf4eesolverandroid
 			public const int tableLayoutMain = 2131230804;
 			
 			// aapt resource value: 2131230742
-			public const int textView1 = 2131230742;
+			public const int textView = 2131230742;
 			
 			// aapt resource value: 2131230779
-			public const int textViewButtonLocation = 2131230779;
+			public const int ActivityLanternLayoutLabelLocationName = 2131230779;
 			
 			// aapt resource value: 2131230743
-			public const int textViewCode = 2131230743;
+			public const int AdapterListViewSavedCodesTextViewCode = 2131230743;
 			
 			// aapt resource value: 2131230840
-			public const int textViewDateTime = 2131230840;
+			public const int AdapterListViewSavedCodesTextViewDateTime = 2131230840;
 			
 			// aapt resource value: 2131230749
 			public const int textViewDebug = 2131230749;
@@ -700,7 +703,7 @@ namespace bf4eesolverandroid
 			public const int textViewDecodingStatus = 2131230741;
 			
 			// aapt resource value: 2131230839
-			public const int textViewId = 2131230839;
+			public const int AdapterListViewSavedCodesTextViewId = 2131230839;
 			
 			// aapt resource value: 2131230805
 			public const int textViewInitialState = 2131230805;
@@ -709,13 +712,13 @@ namespace bf4eesolverandroid
 			public const int textViewPier = 2131230816;
 			
 			// aapt resource value: 2131230835
-			public const int textViewPlayerName = 2131230835;
+			public const int AdapterListViewSavedCodesTextViewPlayerName = 2131230835;
 			
 			// aapt resource value: 2131230822
 			public const int textViewRock = 2131230822;
 			
 			// aapt resource value: 2131230843
-			public const int textViewSavedCodesEmpty = 2131230843;
+			public const int ActivitySavedCodesListViewEmpty = 2131230843;
 			
 			// aapt resource value: 2131230808
 			public const int textViewShrine = 2131230808;
@@ -730,7 +733,7 @@ namespace bf4eesolverandroid
 			public const int textViewUnlockCode = 2131230837;
 			
 			// aapt resource value: 2131230838
-			public const int textViewUnlockCodeData = 2131230838;
+			public const int textViewSaveCameraUnlockCode = 2131230838;
 			
 			// aapt resource value: 2131230819
 			public const int textViewWater = 2131230819;
@@ -739,7 +742,7 @@ namespace bf4eesolverandroid
 			public const int text_headline = 2131230766;
 			
 			// aapt resource value: 2131230739
-			public const int textureView1 = 2131230739;
+			public const int textureView = 2131230739;
 			
 			// aapt resource value: 2131230737
 			public const int top = 2131230737;
@@ -786,19 +789,19 @@ namespace bf4eesolverandroid
 		
 		/// <summary>
 		/// Layout ids use type 0x03, one per layout file: 2130903040 is 0x7F030000 for
-		/// CameraLayout. SplashLayout, entry 14, is the view set by the splash activity.
+		/// Camera. SplashLayout, entry 14, is the view set by the splash activity.
 		/// </summary>
 		public class Layout
 		{
 			
 			// aapt resource value: 2130903040
-			public const int CameraLayout = 2130903040;
+			public const int Camera = 2130903040;
 			
 			// aapt resource value: 2130903041
-			public const int DebugLayout = 2130903041;
+			public const int Debug = 2130903041;
 			
 			// aapt resource value: 2130903042
-			public const int HelpLayout = 2130903042;
+			public const int Help = 2130903042;
 			
 			// aapt resource value: 2130903043
 			public const int hockeyapp_activity_expiry_info = 2130903043;
@@ -819,19 +822,19 @@ namespace bf4eesolverandroid
 			public const int hockeyapp_view_feedback_message = 2130903048;
 			
 			// aapt resource value: 2130903049
-			public const int LanternLayout = 2130903049;
+			public const int ActivityLanternLayout = 2130903049;
 			
 			// aapt resource value: 2130903050
 			public const int Main = 2130903050;
 			
 			// aapt resource value: 2130903051
-			public const int SaveCodeDialogLayout = 2130903051;
+			public const int AlertDialogSaveUnlockCode = 2130903051;
 			
 			// aapt resource value: 2130903052
-			public const int SavedCodeRowLayout = 2130903052;
+			public const int AdapterSavedCodesItem = 2130903052;
 			
 			// aapt resource value: 2130903053
-			public const int SavedCodesLayout = 2130903053;
+			public const int ActivitySavedCodesLayout = 2130903053;
 			
 			// aapt resource value: 2130903054
 			public const int SplashLayout = 2130903054;
@@ -865,22 +868,25 @@ namespace bf4eesolverandroid
 			public const int ApplicationName = 2131034190;
 			
 			// aapt resource value: 2131034192
-			public const int CameraActivityTitle = 2131034192;
+			public const int ApplicationCameraScreenTitle = 2131034192;
 			
 			// aapt resource value: 2131034196
-			public const int DebugTitle = 2131034196;
+			public const int ApplicationDebugScreenTitle = 2131034196;
+			
+			// aapt resource value: 2131034197
+			public const int ActivityMainTitle = 2131034197;
 			
 			// aapt resource value: 2131034193
 			public const int HelpText = 2131034193;
 			
 			// aapt resource value: 2131034194
-			public const int HelpTitle = 2131034194;
+			public const int ApplicationHelpScreenTitle = 2131034194;
 			
 			// aapt resource value: 2131034191
-			public const int LanternLayoutTitle = 2131034191;
+			public const int ActivityLanternLayoutTitle = 2131034191;
 			
 			// aapt resource value: 2131034195
-			public const int SavedCodesTitle = 2131034195;
+			public const int ActivitySavedCodesTitle = 2131034195;
 			
 			// aapt resource value: 2131034113
 			public const int hockeyapp_crash_dialog_app_name_fallback = 2131034113;

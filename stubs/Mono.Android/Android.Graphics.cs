@@ -1,0 +1,73 @@
+// Stand-in for Android.Graphics: colours, formats and paints hold their values; a Canvas draws
+// nothing, since no renderer is rebuilt.
+namespace Android.Graphics
+{
+	public struct Color
+	{
+		private readonly int argb;
+
+		public Color(int argb)
+		{
+			this.argb = argb;
+		}
+
+		public int ToArgb()
+		{
+			return argb;
+		}
+
+		public static Color Black
+		{
+			get { return new Color(unchecked((int)0xFF000000)); }
+		}
+
+		public static Color Rgb(int red, int green, int blue)
+		{
+			return new Color(unchecked((int)0xFF000000) | (red << 16) | (green << 8) | blue);
+		}
+
+		public override string ToString()
+		{
+			return string.Format("#{0:X8}", argb);
+		}
+	}
+
+	public enum Format
+	{
+		Transparent = -2
+	}
+
+	public enum ImageFormatType
+	{
+		Unknown = 0,
+		Nv21 = 17
+	}
+
+	public class Paint
+	{
+		public enum Style
+		{
+			Fill,
+			Stroke
+		}
+
+		public Color Color { get; set; }
+
+		public float StrokeWidth { get; set; }
+
+		public void SetStyle(Style style)
+		{
+		}
+	}
+
+	public class Canvas
+	{
+		public void DrawRect(float left, float top, float right, float bottom, Paint paint)
+		{
+		}
+	}
+
+	public class SurfaceTexture
+	{
+	}
+}
