@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 
 namespace bf4eesolver.tests
 {
@@ -42,6 +45,26 @@ namespace bf4eesolver.tests
                 }
             }
             return units.SelectMany(u => Enumerable.Repeat(u, framesPerUnit)).ToList();
+        }
+
+        /// <summary>
+        /// Writes the frames as a YUV4MPEG2 recording, as a camera would film them, and returns its path.
+        /// </summary>
+        public static string Recording(int width, int height, int fps, List<bool> frames)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "bf4eesolver-tests-" + Guid.NewGuid().ToString("N") + ".y4m");
+            using (var file = File.Create(path))
+            {
+                byte[] header = Encoding.ASCII.GetBytes(string.Format("YUV4MPEG2 W{0} H{1} F{2}:1 Ip A1:1 C420jpeg\n", width, height, fps));
+                file.Write(header, 0, header.Length);
+                foreach (bool lit in frames)
+                {
+                    file.Write(Encoding.ASCII.GetBytes("FRAME\n"), 0, 6);
+                    // The NV21 frame's Y plane, then neutral U and V planes.
+                    file.Write(Nv21(width, height, lit, 10), 0, width * height * 3 / 2);
+                }
+            }
+            return path;
         }
 
         /// <summary>

@@ -202,10 +202,10 @@ namespace bf4eesolverandroid
             SurfaceOrientation rotation = activity.WindowManager.DefaultDisplay.Rotation;
             int degrees = 0;
 
-            // Rotation90 has no case, so it is treated as 0 degrees.
             switch (rotation)
             {
                 case SurfaceOrientation.Rotation0: degrees = 0; break;
+                case SurfaceOrientation.Rotation90: degrees = 90; break;
                 case SurfaceOrientation.Rotation180: degrees = 180; break;
                 case SurfaceOrientation.Rotation270: degrees = 270; break;
             }

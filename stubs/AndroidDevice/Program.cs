@@ -1,5 +1,6 @@
 // The Android stand-in's device as a console program: it starts the app, then reads one command a
 // line from standard input and prints the screen after starting and after each command.
+//   dotnet run --project stubs/AndroidDevice [-- --camera FILE.y4m]
 //   tap ID [ROW]   type ID TEXT   press LABEL   back   wait MS
 using System;
 using AndroidStandIn;
@@ -10,7 +11,9 @@ namespace AndroidDevice
 	{
 		public static int Main(string[] args)
 		{
-			var device = new Device(typeof(bf4eesolverandroid.Resource).Assembly);
+			// --camera FILE.y4m gives the device a camera that plays that recording.
+			int camera = Array.IndexOf(args, "--camera");
+			var device = new Device(typeof(bf4eesolverandroid.Resource).Assembly, null, camera >= 0 ? args[camera + 1] : null);
 			device.Start();
 			Console.Write(device.Render());
 			string line;

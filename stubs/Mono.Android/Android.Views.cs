@@ -189,6 +189,8 @@ namespace Android.Views
 
 	public class TextureView : View
 	{
+		internal readonly SurfaceTexture Surface = new SurfaceTexture();
+
 		public TextureView(Context context) : base(context)
 		{
 		}

@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Android.App;
+using Android.Hardware;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
@@ -29,10 +30,13 @@ namespace AndroidStandIn
 
 		/// <summary>
 		/// Installs the app. Its documents folder (the HOME of this process) is dataDirectory, or
-		/// by default the device's own folder in the user's home, outside any checkout.
+		/// by default the device's own folder in the user's home, outside any checkout. With a
+		/// recording (.y4m) the device has a camera that plays it.
 		/// </summary>
-		public Device(Assembly app, string dataDirectory = null)
+		public Device(Assembly app, string dataDirectory = null, string cameraRecording = null)
 		{
+			Camera.Device = this;
+			Camera.Recording = cameraRecording == null ? null : new Recording(cameraRecording);
 			Package = new Package(app);
 			Application = new Application { Device = this };
 			dataDirectory = dataDirectory ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".android-standin", Package.Name);
@@ -88,6 +92,8 @@ namespace AndroidStandIn
 			Activity covered = Top;
 			stack.Add(activity);
 			activity.Create();
+			if (stack.Contains(activity))
+				ShowSurfaces(activity, true);
 			if (covered != null && Attribute(covered.GetType()).NoHistory)
 				Finish(covered);
 		}
@@ -102,12 +108,41 @@ namespace AndroidStandIn
 			if (!stack.Remove(activity))
 				return;
 			dialogs.RemoveAll(d => d.Owner == activity);
+			ShowSurfaces(activity, false);
 			if (activity.Caller != null && activity.RequestCode >= 0)
 				activity.Caller.ActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
 			if (stack.Count == 0)
 				Ended = true;
 			else if (wasTop)
 				Top.Resume();
+		}
+
+		/// <summary>
+		/// Makes the surfaces of the activity's texture and surface views available, or destroys
+		/// them.
+		/// </summary>
+		private static void ShowSurfaces(Activity activity, bool available)
+		{
+			foreach (View view in Flatten(activity.ContentView))
+			{
+				var texture = view as TextureView;
+				if (texture != null && texture.SurfaceTextureListener != null)
+				{
+					if (available)
+						texture.SurfaceTextureListener.OnSurfaceTextureAvailable(texture.Surface, ScreenWidth, ScreenHeight);
+					else
+						texture.SurfaceTextureListener.OnSurfaceTextureDestroyed(texture.Surface);
+				}
+				var surface = view as SurfaceView;
+				if (surface != null)
+					foreach (ISurfaceHolderCallback callback in surface.Callbacks)
+					{
+						if (available)
+							callback.SurfaceCreated(surface.Holder);
+						else
+							callback.SurfaceDestroyed(surface.Holder);
+					}
+			}
 		}
 
 		internal void Show(AlertDialog dialog)
