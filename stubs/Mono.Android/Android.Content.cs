@@ -95,8 +95,6 @@ namespace Android.Content.PM
 {
 	public enum ScreenOrientation
 	{
-		Unspecified = -1,
-		Landscape = 0,
 		Portrait = 1
 	}
 
@@ -108,8 +106,6 @@ namespace Android.Content.PM
 	public class PackageInfo
 	{
 		public int VersionCode { get; internal set; }
-
-		public string VersionName { get; internal set; }
 	}
 
 	public class PackageManager
@@ -128,7 +124,7 @@ namespace Android.Content.PM
 		{
 			if (packageName != package.Name)
 				throw new ArgumentException("Package not found: " + packageName);
-			return new PackageInfo { VersionCode = package.VersionCode, VersionName = package.VersionName };
+			return new PackageInfo { VersionCode = package.VersionCode };
 		}
 	}
 }

@@ -39,7 +39,6 @@ namespace Android.Graphics
 
 	public enum ImageFormatType
 	{
-		Unknown = 0,
 		Nv21 = 17
 	}
 
@@ -47,7 +46,6 @@ namespace Android.Graphics
 	{
 		public enum Style
 		{
-			Fill,
 			Stroke
 		}
 

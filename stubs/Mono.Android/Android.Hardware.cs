@@ -18,8 +18,7 @@ namespace Android.Hardware
 
 	public enum CameraError
 	{
-		Unknown = 1,
-		ServerDied = 100
+		Unknown = 1
 	}
 
 	public class Camera

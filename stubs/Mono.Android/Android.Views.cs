@@ -19,7 +19,7 @@ namespace Android.Views
 			Enabled = true;
 		}
 
-		public Context Context { get; private set; }
+		internal Context Context { get; private set; }
 
 		public int Id { get; set; }
 
@@ -107,10 +107,8 @@ namespace Android.Views
 		Rotation270 = 3
 	}
 
-	[Flags]
 	public enum SoftInput
 	{
-		StateUnspecified = 0,
 		StateVisible = 4
 	}
 

@@ -199,8 +199,8 @@ namespace AndroidStandIn
 			View root = Dialog != null ? Dialog.View : Top.ContentView;
 			if (row.HasValue)
 			{
-				var list = Flatten(root).OfType<ListView>().First();
-				root = row.Value < list.Rows.Count ? list.Rows[row.Value] : null;
+				var list = Flatten(root).OfType<ListView>().FirstOrDefault();
+				root = list != null && row.Value >= 0 && row.Value < list.Rows.Count ? list.Rows[row.Value] : null;
 			}
 			View view = root == null ? null : root.FindViewById<View>(Package.IdOf("Id", id));
 			if (view == null || !view.Shown)

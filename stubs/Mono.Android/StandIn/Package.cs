@@ -28,7 +28,6 @@ namespace AndroidStandIn
 			XElement manifest = Load("AndroidManifest.xml");
 			Name = (string)manifest.Attribute("package");
 			VersionCode = (int)manifest.Attribute(android + "versionCode");
-			VersionName = (string)manifest.Attribute(android + "versionName");
 			strings = Values("strings.xml");
 			colors = Values("colors.xml");
 		}
@@ -38,8 +37,6 @@ namespace AndroidStandIn
 		public string Name { get; private set; }
 
 		public int VersionCode { get; private set; }
-
-		public string VersionName { get; private set; }
 
 		private XElement Load(string name)
 		{
