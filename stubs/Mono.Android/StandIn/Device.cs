@@ -68,7 +68,7 @@ namespace AndroidStandIn
 		/// </summary>
 		public void Start()
 		{
-			Type launcher = Package.Assembly.GetTypes().First(t => Attribute(t) != null && Attribute(t).MainLauncher);
+			Type launcher = Package.Assembly.GetTypes().First(t => Attribute(t) is ActivityAttribute a && a.MainLauncher);
 			Launch(null, new Intent(null, launcher), -1);
 		}
 

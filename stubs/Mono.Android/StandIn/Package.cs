@@ -78,7 +78,12 @@ namespace AndroidStandIn
 
 		public Color GetColor(int id)
 		{
-			return new Color(Convert.ToInt32(colors[NameOf("Color", id)].TrimStart('#').PadLeft(8, 'F'), 16));
+			return ParseColor(colors[NameOf("Color", id)]);
+		}
+
+		private static Color ParseColor(string value)
+		{
+			return new Color(Convert.ToInt32(value.TrimStart('#').PadLeft(8, 'F'), 16));
 		}
 
 		/// <summary>
@@ -86,7 +91,7 @@ namespace AndroidStandIn
 		/// </summary>
 		public string ColorName(Color color)
 		{
-			string name = colors.Keys.FirstOrDefault(k => GetColor(IdOf("Color", k)).ToArgb() == color.ToArgb());
+			string name = colors.Keys.FirstOrDefault(k => ParseColor(colors[k]).ToArgb() == color.ToArgb());
 			return name ?? color.ToString();
 		}
 
