@@ -19,17 +19,12 @@ namespace bf4eesolver.tests
         // Main screen fields, in the order of LanternPuzzleSolverTests' puzzles.
         public static readonly string[] Fields = { "MainTextBoxInitialState", "MainTextBoxTree", "MainTextBoxPier", "MainTextBoxRock", "MainTextBoxWater", "MainTextBoxFurnace", "MainTextBoxTemple", "MainTextBoxShrine" };
 
-        public static Device Install(string cameraRecording = null)
-        {
-            return new Device(typeof(bf4eesolverandroid.Resource).Assembly, DataDirectory, cameraRecording);
-        }
-
         /// <summary>
         /// Starts the app and waits past the splash screen.
         /// </summary>
         public static Device Start(string cameraRecording = null)
         {
-            Device device = Install(cameraRecording);
+            var device = new Device(typeof(bf4eesolverandroid.Resource).Assembly, DataDirectory, cameraRecording);
             device.Start();
             WaitFor(device, () => device.Top is bf4eesolverandroid.MainActivity, 5000);
             return device;

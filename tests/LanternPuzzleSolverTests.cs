@@ -9,7 +9,7 @@ namespace bf4eesolver.tests
     public class LanternPuzzleSolverTests
     {
         // Initial state, then Tree, Pier, Rock, Water, Furnace, Temple, Shrine.
-        public static readonly string[] Solvable = { "1,3,4,5,10,12,15,16,17,19,20", "2,6,20", "4,7,16,19", "7,8,13,20", "11,19", "2,14", "6,18", "9,11,20" };
+        public static readonly string[] Solvable = { "1,3,4,5,8,11,13,16,17,19", "2,7,8,13,14,16,19", "1,3,5,6,7,9,10,11,12,15", "4,9,16,17,18", "2,9,11,12,17,18", "2,8,9,13,14,19,20", "2,8,11,14,19,20", "1,3,4,6,7,8,11,12,14,17,20" };
         public static readonly string[] NearMiss = { "4,6,14,15,19", "4,6,8,13,14", "9,10,11,16,18", "2,7,11", "1,10,11", "3,11,13,20", "4,11,15", "7,12,16,18" };
         public static readonly string[] Unsolvable = { "3,19", "4,15,16,19", "1,4,7,13,16", "1,9,14,15", "1,4,8,11,19", "1,18,20", "1,7,14,17", "15,16,18" };
 
@@ -24,12 +24,18 @@ namespace bf4eesolver.tests
             List<SwitchLocation> solution, bestGuess;
             Assert.True(NewSolver(Solvable).Solve(out solution, out bestGuess));
             Assert.Null(bestGuess);
-            Assert.Equal(new[] { "Rock", "Furnace", "Temple", "Shrine" }, solution.Select(s => s.LocationName));
+            Assert.Equal(new[] { "Pier", "Rock", "Furnace" }, solution.Select(s => s.LocationName));
 
-            // Toggling each chosen switch's lanterns from the initial state lights all 20.
-            var lit = new HashSet<int>(Solvable[0].Split(',').Select(int.Parse));
+            // Each list holds the lanterns lit with that switch on alone, so a chosen switch changes
+            // its list XOR the initial lanterns; from the initial state the chosen switches light all 20.
+            var initial = Solvable[0].Split(',').Select(int.Parse).ToList();
+            var lit = new HashSet<int>(initial);
             foreach (var location in solution)
-                lit.SymmetricExceptWith(Solvable[Array.IndexOf(new[] { "Tree", "Pier", "Rock", "Water", "Furnace", "Temple", "Shrine" }, location.LocationName) + 1].Split(',').Select(int.Parse));
+            {
+                var changed = new HashSet<int>(Solvable[Array.IndexOf(new[] { "Tree", "Pier", "Rock", "Water", "Furnace", "Temple", "Shrine" }, location.LocationName) + 1].Split(',').Select(int.Parse));
+                changed.SymmetricExceptWith(initial);
+                lit.SymmetricExceptWith(changed);
+            }
             Assert.Equal(20, lit.Count);
         }
 

@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Android.Views;
 using Android.Widget;
@@ -9,19 +12,21 @@ namespace bf4eesolver.tests
     public class MainScreenTests
     {
         [Fact]
-        public void StartShowsSplashThenMainScreenWithVersion()
+        public void StartShowsSplashThenMainScreenWithVersionAndNoSavedCodes()
         {
-            var device = App.Install();
-            device.Start();
-            Assert.IsType<SplashActivity>(device.Top);
-            Assert.Equal("BF4 Lantern Solver", device.Top.Title);
-            device.Wait(1500);
-            Assert.IsType<SplashActivity>(device.Top);
-
-            App.WaitFor(device, () => device.Top is MainActivity, 3000);
-            Assert.Equal("BF4 Lantern Solver v1", device.Top.Title);
-            // The splash screen created the saved-codes table, so the table can be read.
-            Assert.NotNull(DatabaseHelper.GetSavedCodes().ToList());
+            // Started as the README starts it, on a device with a fresh home, so its database is new.
+            var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AndroidDevice.dll")) { RedirectStandardInput = true, RedirectStandardOutput = true };
+            start.Environment["HOME"] = Directory.CreateTempSubdirectory().FullName;
+            using (var device = Process.Start(start))
+            {
+                device.StandardInput.Write("wait 1500\nwait 1500\ntap MainButtonSavedCodes\n");
+                device.StandardInput.Close();
+                string[] screens = device.StandardOutput.ReadToEnd().Split("== ", StringSplitOptions.RemoveEmptyEntries);
+                device.WaitForExit();
+                Assert.Equal(new[] { "BF4 Lantern Solver ==", "BF4 Lantern Solver ==", "BF4 Lantern Solver v1 ==", "Saved Codes ==" }, screens.Select(s => s.Split('\n')[0]));
+                // The splash screen created the saved-codes table, and a fresh device has no codes.
+                Assert.Contains("ActivitySavedCodesListViewEmpty TextView \"No saved codes\"", screens[3]);
+            }
         }
 
         private static void Solve(AndroidStandIn.Device device, string[] puzzle)
@@ -37,7 +42,7 @@ namespace bf4eesolver.tests
             var device = App.Start();
             Solve(device, LanternPuzzleSolverTests.Solvable);
             Assert.Equal("Solution", device.DialogTitle);
-            Assert.Equal(string.Join(System.Environment.NewLine, "To solve turn following on:", "Rock", "Furnace", "Temple", "Shrine"), device.DialogMessage);
+            Assert.Equal(string.Join(System.Environment.NewLine, "To solve turn following on:", "Pier", "Rock", "Furnace"), device.DialogMessage);
             device.Press("OK");
 
             Solve(device, LanternPuzzleSolverTests.NearMiss);

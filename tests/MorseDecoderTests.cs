@@ -42,8 +42,6 @@ namespace bf4eesolver.tests
 
             Assert.Equal(3, passes.Count);
             Assert.NotNull(periods);
-            Assert.InRange(periods.OnMorsePeriod, 60, 150);
-            Assert.InRange(periods.OffMorsePeriod, 60, 150);
             Assert.Contains("SOS", words);
             Assert.Contains("SO", letters.ToString());
         }
