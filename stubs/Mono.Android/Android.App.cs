@@ -105,9 +105,14 @@ namespace Android.App
 			return ContentView == null ? null : ContentView.FindViewById<T>(id);
 		}
 
-		public override void StartActivity(Intent intent)
+		public void StartActivity(Intent intent)
 		{
 			Device.Launch(this, intent, -1);
+		}
+
+		public void StartActivity(Type type)
+		{
+			StartActivity(new Intent(this, type));
 		}
 
 		public void StartActivityForResult(Intent intent, int requestCode)
@@ -166,7 +171,6 @@ namespace Android.App
 		internal class Button
 		{
 			public string Label;
-			public int Which;
 			public EventHandler<DialogClickEventArgs> Handler;
 		}
 
@@ -197,25 +201,24 @@ namespace Android.App
 				return this;
 			}
 
-			// Android's button ids: positive -1, negative -2, neutral -3.
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
 			{
-				return SetButton(text, -1, handler);
+				return SetButton(text, handler);
 			}
 
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
 			{
-				return SetButton(text, -2, handler);
+				return SetButton(text, handler);
 			}
 
 			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler)
 			{
-				return SetButton(text, -3, handler);
+				return SetButton(text, handler);
 			}
 
-			private Builder SetButton(string text, int which, EventHandler<DialogClickEventArgs> handler)
+			private Builder SetButton(string text, EventHandler<DialogClickEventArgs> handler)
 			{
-				dialog.Buttons.Add(new Button { Label = text, Which = which, Handler = handler });
+				dialog.Buttons.Add(new Button { Label = text, Handler = handler });
 				return this;
 			}
 

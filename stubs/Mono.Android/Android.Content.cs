@@ -30,15 +30,6 @@ namespace Android.Content
 			return Device.Package.GetString(resId);
 		}
 
-		public virtual void StartActivity(Intent intent)
-		{
-			Device.Launch(null, intent, -1);
-		}
-
-		public void StartActivity(Type type)
-		{
-			StartActivity(new Intent(this, type));
-		}
 	}
 
 	public class Intent
@@ -82,12 +73,9 @@ namespace Android.Content
 
 	public class DialogClickEventArgs : EventArgs
 	{
-		internal DialogClickEventArgs(int which)
+		internal DialogClickEventArgs()
 		{
-			Which = which;
 		}
-
-		public int Which { get; private set; }
 	}
 }
 
@@ -100,7 +88,6 @@ namespace Android.Content.PM
 
 	public enum PackageInfoFlags
 	{
-		None = 0
 	}
 
 	public class PackageInfo

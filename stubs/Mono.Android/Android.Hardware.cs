@@ -18,7 +18,6 @@ namespace Android.Hardware
 
 	public enum CameraError
 	{
-		Unknown = 1
 	}
 
 	public class Camera
@@ -173,9 +172,6 @@ namespace Android.Hardware
 
 			public IList<Size> SupportedPictureSizes { get; internal set; }
 
-			internal Size PictureSize;
-			internal int[] PreviewFpsRange;
-
 			public Size PreviewSize { get; internal set; }
 
 			public ImageFormatType PreviewFormat { get; set; }
@@ -196,12 +192,10 @@ namespace Android.Hardware
 
 			public void SetPreviewFpsRange(int min, int max)
 			{
-				PreviewFpsRange = new[] { min, max };
 			}
 
 			public void SetPictureSize(int width, int height)
 			{
-				PictureSize = new Size { Width = width, Height = height };
 			}
 
 			public void SetPreviewSize(int width, int height)

@@ -92,10 +92,7 @@ namespace Android.Views
 
 		public View Inflate(int resource, ViewGroup root)
 		{
-			View view = context.Device.Package.Inflate(resource, context);
-			if (root != null)
-				root.Children.Add(view);
-			return view;
+			return context.Device.Package.Inflate(resource, context);
 		}
 	}
 

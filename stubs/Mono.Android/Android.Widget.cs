@@ -86,7 +86,6 @@ namespace Android.Widget
 
 		public BaseAdapter Adapter
 		{
-			get { return adapter; }
 			set
 			{
 				adapter = value;
@@ -97,7 +96,6 @@ namespace Android.Widget
 
 		public View EmptyView
 		{
-			get { return emptyView; }
 			set
 			{
 				emptyView = value;

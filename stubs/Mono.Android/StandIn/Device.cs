@@ -228,7 +228,7 @@ namespace AndroidStandIn
 			if (button == null)
 				throw new ArgumentException("No dialog button " + label);
 			if (button.Handler != null)
-				button.Handler(dialog, new DialogClickEventArgs(button.Which));
+				button.Handler(dialog, new DialogClickEventArgs());
 			dialogs.Remove(dialog);
 		}
 
