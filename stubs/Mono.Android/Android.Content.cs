@@ -29,7 +29,6 @@ namespace Android.Content
 		{
 			return Device.Package.GetString(resId);
 		}
-
 	}
 
 	public class Intent
