@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Android.Views;
 using AndroidStandIn;
 using bf4eesolverandroid;
 using Xunit;
@@ -37,6 +38,11 @@ namespace bf4eesolver.tests
         {
             var device = DecodeCode();
             Assert.Contains(Code, device.Text("textView"));
+            // The capture outline is drawn around the screen's centre, the motion outline one stroke outside it.
+            var outline = ((SurfaceView)device.Find("detectionView")).Posted.Rects;
+            Assert.True(outline[0].Top < outline[0].Bottom);
+            Assert.Equal(Device.ScreenHeight / 2, (outline[0].Top + outline[0].Bottom) / 2);
+            Assert.Equal((outline[0].Left - 10, outline[0].Top - 10, outline[0].Right + 10, outline[0].Bottom + 10), (outline[1].Left, outline[1].Top, outline[1].Right, outline[1].Bottom));
             Assert.Equal("light_green", device.Find("textViewUnlockCode").Background);
             Assert.True(device.Find("buttonSave").Enabled);
             Assert.True(device.Find("buttonCalibrate").Enabled);

@@ -603,8 +603,8 @@ namespace bf4eesolverandroid
 
         private void MorseDecoder_EventCaptureAreaTrigger(object sender, EventArgsCaptureAreaTrigger e)
         {
-            // Off state uses the green paint and on state uses the black paint.
-            DrawCaptureArea(detectionView.Holder, e.LightSourceState == EnumLightSourceState.Off ? capturePaintOn : capturePaintOff);
+            // On state uses the green paint and off state uses the black paint.
+            DrawCaptureArea(detectionView.Holder, e.LightSourceState == EnumLightSourceState.On ? capturePaintOn : capturePaintOff);
         }
 
         private void DrawCaptureArea(ISurfaceHolder holder, Paint onOffPaint)
@@ -651,9 +651,7 @@ namespace bf4eesolverandroid
                 var top = frameHeight / 2 - capturedAreaHeight / 2;
                 var left = frameWidth / 2 - capturedAreaWidth / 2;
 
-                // Bottom is top minus height, so it lies above top and DrawRect gets an inverted
-                // rectangle.
-                var bottom = top - capturedAreaHeight;
+                var bottom = top + capturedAreaHeight;
                 var right = left + capturedAreaWidth;
 
                 captureRectangle[0] = left;
@@ -664,9 +662,9 @@ namespace bf4eesolverandroid
                 // The motion rectangle is the capture rectangle grown by one stroke width on each
                 // side.
                 captureRectangleMotion[0] = left - strokeWidth;
-                captureRectangleMotion[1] = top + strokeWidth;
+                captureRectangleMotion[1] = top - strokeWidth;
                 captureRectangleMotion[2] = right + strokeWidth;
-                captureRectangleMotion[3] = bottom - strokeWidth;
+                captureRectangleMotion[3] = bottom + strokeWidth;
 
                 capturePaint.SetStyle(Paint.Style.Stroke);
                 capturePaint.Color = Color.Rgb(254, 33, 4);

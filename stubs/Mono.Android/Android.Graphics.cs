@@ -1,5 +1,7 @@
-// Stand-in for Android.Graphics: colours, formats and paints hold their values; a Canvas draws
-// nothing, since no renderer is rebuilt.
+// Stand-in for Android.Graphics: colours, formats and paints hold their values; a Canvas keeps
+// the rectangles it is asked to draw, since no renderer is rebuilt.
+using System.Collections.Generic;
+
 namespace Android.Graphics
 {
 	public struct Color
@@ -60,8 +62,11 @@ namespace Android.Graphics
 
 	public class Canvas
 	{
+		internal readonly List<(float Left, float Top, float Right, float Bottom, Color Color)> Rects = new List<(float, float, float, float, Color)>();
+
 		public void DrawRect(float left, float top, float right, float bottom, Paint paint)
 		{
+			Rects.Add((left, top, right, bottom, paint.Color));
 		}
 	}
 

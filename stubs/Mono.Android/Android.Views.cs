@@ -150,6 +150,11 @@ namespace Android.Views
 	{
 		internal readonly List<ISurfaceHolderCallback> Callbacks = new List<ISurfaceHolderCallback>();
 
+		/// <summary>
+		/// The canvas last posted: what the surface shows.
+		/// </summary>
+		internal Canvas Posted;
+
 		public SurfaceView(Context context) : base(context)
 		{
 		}
@@ -179,6 +184,7 @@ namespace Android.Views
 
 		void ISurfaceHolder.UnlockCanvasAndPost(Canvas canvas)
 		{
+			Posted = canvas;
 		}
 	}
 
