@@ -144,9 +144,7 @@ namespace bf4eecoreportable
         /// </summary>
         public string GetInitialState()
         {
-            int[] lanterns = new int[initialLanternsOn.Count];
-            this.initialLanternsOn.ToArray().CopyTo(lanterns, 0);
-            return string.Join(",", lanterns.Select(lantern => lantern.ToString()).ToArray());
+            return string.Join(",", this.initialLanternsOn.Select(lantern => lantern.ToString()).ToArray());
         }
 
         /// <summary>
@@ -157,9 +155,7 @@ namespace bf4eecoreportable
         {
             if (this.locationList[index] != null && this.locationList[index].LanternsOn != null)
             {
-                int[] returnValue = new int[this.locationList[index].LanternsOn.Count];
-                this.locationList[index].LanternsOn.ToArray().CopyTo(returnValue, 0);
-                return string.Join(",", returnValue.Select(lantern => lantern.ToString()).ToArray());
+                return string.Join(",", this.locationList[index].LanternsOn.Select(lantern => lantern.ToString()).ToArray());
             }
             return null;
         }
@@ -311,8 +307,8 @@ namespace bf4eecoreportable
 
         private void AddActivatedLights(string activatedLights, List<int> location, string locationName)
         {
-            List<int> lanternsOn = null;
-            string errorReason = string.Empty;
+            List<int> lanternsOn;
+            string errorReason;
             if (!ValidateLanterns(activatedLights, locationName, out lanternsOn, out errorReason))
             {
                 // Validation failure leaves the target list unchanged, because it is cleared only
@@ -320,7 +316,7 @@ namespace bf4eecoreportable
                 throw new Exception(errorReason);
             }
             location.Clear();
-            location.AddRange(lanternsOn.ToArray());
+            location.AddRange(lanternsOn);
         }
 
         private bool ValidateAllPopulated()

@@ -269,9 +269,9 @@ namespace bf4eesolverandroid
             // The length is checked before trimming, so surrounding spaces count toward the 7 to 9
             // limit.
             if (currentWord.Length >= 7 && currentWord.Length <= 9 &&
-                IsDigitsOnly(currentWord.ToString().Trim()))
+                IsDigitsOnly(currentWord.Trim()))
             {
-                unlockCode = currentWord.ToString().Trim();
+                unlockCode = currentWord.Trim();
                 textViewUnlockCode.SetBackgroundColor(Resources.GetColor(Resource.Color.light_green));
                 textViewUnlockCode.Text = String.Format("Your Code: {0}", unlockCode);
                 buttonSaveCode.Enabled = true;
@@ -389,7 +389,7 @@ namespace bf4eesolverandroid
         private void DisplayCameraUnavailable(Context context)
         {
             var alert = new AlertDialog.Builder(context);
-            alert.SetMessage(String.Format("Unable to open device camera, closing morse decoding", new object[] { }));
+            alert.SetMessage("Unable to open device camera, closing morse decoding");
             alert.SetTitle("Unable to open device camera");
             alert.SetPositiveButton("OK", (s, ev) =>
             {
@@ -401,7 +401,7 @@ namespace bf4eesolverandroid
         private void DisplayCameraUnableInitialisePreview(Context context)
         {
             var alert = new AlertDialog.Builder(context);
-            alert.SetMessage(String.Format("Unable to determine preview size, closing morse decoding, please let me know supported sizes from debug option so it can be fixed.", new object[] { }));
+            alert.SetMessage("Unable to determine preview size, closing morse decoding, please let me know supported sizes from debug option so it can be fixed.");
             alert.SetTitle("Unable to determine preview size");
             alert.SetPositiveButton("OK", (s, ev) =>
             {
@@ -413,7 +413,7 @@ namespace bf4eesolverandroid
         private void DisplayCameraUnableInitialise(Context context)
         {
             var alert = new AlertDialog.Builder(context);
-            alert.SetMessage(String.Format("Unable to initialise camera, closing morse decoding.", new object[] { }));
+            alert.SetMessage("Unable to initialise camera, closing morse decoding.");
             alert.SetTitle("Unable to initialise camera");
             alert.SetPositiveButton("OK", (s, ev) =>
             {
@@ -675,7 +675,7 @@ namespace bf4eesolverandroid
                 capturePaintOn.StrokeWidth = strokeWidth;
 
                 capturePaintOff.SetStyle(Paint.Style.Stroke);
-                capturePaintOff.Color = Color.Rgb(0, 0, 0);
+                capturePaintOff.Color = Color.Black;
                 capturePaintOff.StrokeWidth = strokeWidth;
             }
         }

@@ -33,7 +33,7 @@ namespace bf4eesolverandroid
         private void DisplayCameraUnavailable(Context context)
         {
             var alert = new AlertDialog.Builder(context);
-            alert.SetMessage(String.Format("Unable to open device camera, closing", new object[] { }));
+            alert.SetMessage("Unable to open device camera, closing");
             alert.SetTitle("Unable to open device camera");
             alert.SetPositiveButton("OK", (s, ev) =>
             {

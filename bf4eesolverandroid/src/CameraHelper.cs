@@ -13,9 +13,8 @@ namespace bf4eesolverandroid
             int? frontId = null;
             int? backId = null;
 
-            int cameraCount = 0;
             Camera.CameraInfo cameraInfo = new Camera.CameraInfo();
-            cameraCount = Camera.NumberOfCameras;
+            int cameraCount = Camera.NumberOfCameras;
             for (int camIdx = 0; camIdx < cameraCount; camIdx++)
             {
                 Camera.GetCameraInfo(camIdx, cameraInfo);

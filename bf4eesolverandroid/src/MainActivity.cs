@@ -235,9 +235,6 @@ namespace bf4eesolverandroid
 
                 List<SwitchLocation> solvedSwitchLocations, bestGuessSwitchLocations;
 
-                solvedSwitchLocations = null;
-                bestGuessSwitchLocations = null;
-
                 bool solved = lanternPuzzleSolver.Solve(out solvedSwitchLocations, out bestGuessSwitchLocations);
 
                 if (solved)
