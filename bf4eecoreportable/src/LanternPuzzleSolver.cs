@@ -305,7 +305,7 @@ namespace bf4eecoreportable
             return isValid;
         }
 
-        private void AddActivatedLights(string activatedLights, List<int> location, string locationName)
+        private void AddActivatedLights(string activatedLights, List<int> locationLanterns, string locationName)
         {
             List<int> lanternsOn;
             string errorReason;
@@ -315,8 +315,8 @@ namespace bf4eecoreportable
                 // after parsing succeeds.
                 throw new Exception(errorReason);
             }
-            location.Clear();
-            location.AddRange(lanternsOn);
+            locationLanterns.Clear();
+            locationLanterns.AddRange(lanternsOn);
         }
 
         private bool ValidateAllPopulated()

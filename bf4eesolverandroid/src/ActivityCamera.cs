@@ -636,9 +636,9 @@ namespace bf4eesolverandroid
         {
             if (!abortActivity)
             {
-                var scale = Resources.DisplayMetrics;
-                var frameHeight = scale.HeightPixels;
-                var frameWidth = scale.WidthPixels;
+                var displayMetrics = Resources.DisplayMetrics;
+                var frameHeight = displayMetrics.HeightPixels;
+                var frameWidth = displayMetrics.WidthPixels;
 
                 // Integer division, so the scale is a whole number. For example, 1080/480 gives 2.
                 var heightScale = frameHeight / previewHeight;
